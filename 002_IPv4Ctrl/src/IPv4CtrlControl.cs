@@ -1,0 +1,213 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+
+namespace IPv4Ctrl
+{
+    public partial class IPv4CtrlControl : UserControl
+    {
+        public IPv4CtrlControl()
+        {
+            InitializeComponent();
+        }
+
+        private void IPv4CtrlControl_Load(object sender, EventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// Each box passes its neighbours so key handling can move focus; the first has no previous
+        /// box and the last has no next.
+        /// </summary>
+        private void txtVal1_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            ValueBox_KeyCheck((TextBox)sender, e, null, txtVal2);
+        }
+
+        private void txtVal2_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            ValueBox_KeyCheck((TextBox)sender, e, txtVal1, txtVal3);
+        }
+
+        private void txtVal3_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            ValueBox_KeyCheck((TextBox)sender, e, txtVal2, txtVal4);
+        }
+
+        private void txtVal4_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            ValueBox_KeyCheck((TextBox)sender, e, txtVal3, null);
+        }
+
+        private void ScaleReSize()
+        {
+
+            int newY;
+            // Three separators share the width, the rest is split evenly, e.g. (187 - 30) / 4 = 39
+            // pixels per box.
+            int newW = 0, newpointW = lblPoint1.Width * 3;
+
+            newW = (panBs.Width - newpointW) / 4;
+            newY = (panBs.Height - txtVal1.Height) / 2;
+
+            var _with1 = txtVal1;
+            _with1.Width = newW;
+            _with1.Top = newY;
+
+            var _with2 = txtVal2;
+            _with2.Width = newW;
+            _with2.Top = newY;
+
+            var _with3 = txtVal3;
+            _with3.Width = newW;
+            _with3.Top = newY;
+
+            var _with4 = txtVal4;
+            _with4.Width = newW;
+            _with4.Top = newY;
+
+            var _with5 = lblPoint1;
+            _with5.Left = txtVal1.Width;
+            _with5.Top = newY;
+
+            var _with6 = lblPoint2;
+            _with6.Left = txtVal2.Left + txtVal2.Width;
+            _with6.Top = newY;
+
+            var _with7 = lblPoint3;
+            _with7.Left = txtVal3.Left + txtVal3.Width;
+            _with7.Top = newY;
+
+            // Boxes are placed after the separators, and each separator is placed from its box's
+            // old Left, so a second layout pass is needed before positions settle.
+            txtVal1.Left = 0;
+            txtVal2.Left = lblPoint1.Left + lblPoint1.Width;
+            txtVal3.Left = lblPoint2.Left + lblPoint2.Width;
+            txtVal4.Left = lblPoint3.Left + lblPoint3.Width;
+        }
+
+        private void IPv4CtrlControl_Layout(object sender, LayoutEventArgs e)
+        {
+            ScaleReSize();
+        }
+
+        public string ValueString
+        {
+            set
+            {
+                int i;
+
+                TextBox[] _TxtBox = new TextBox[4];
+
+                _TxtBox[0] = txtVal1;
+                _TxtBox[1] = txtVal2;
+                _TxtBox[2] = txtVal3;
+                _TxtBox[3] = txtVal4;
+
+                // More than four dot-separated parts would index past the array and throw; fewer
+                // parts leave the remaining boxes unchanged.
+                string[] s = value.Split('.');
+
+                for (i = 0; i < s.Length; i++)
+                {
+                    _TxtBox[i].Text = s[i];
+                }
+            }
+        }
+
+        private void panBs_Layout(object sender, LayoutEventArgs e)
+        {
+            ScaleReSize();
+        }
+
+        private void panBs_Resize(object sender, EventArgs e)
+        {
+            ScaleReSize();
+        }
+
+        private void panBs_Paint(object sender, PaintEventArgs e)
+        {
+
+        }
+
+        private void txtValX_Leave(object sender, EventArgs e)
+        {
+            var t = (TextBox)sender;
+            int t1;
+
+            // An empty part becomes "0" on leave, so the host always sees a number after the part
+            // loses focus.
+            if (t.Text.Length == 0)
+            {
+                t.Text = "0";
+            }
+            else
+            {
+                // Convert.ToInt32 throws FormatException on non-digit text and OverflowException
+                // past Int32 range; only values above 255 are clamped, a leading minus sign would
+                // pass through.
+                t1 = Convert.ToInt32(t.Text);
+
+                if (255 < t1)
+                    t.Text = "255";
+            }
+
+            // Which event fires depends on the box's Name, so renaming a box in the designer
+            // silently stops its Octet event.
+            if (t.Name.CompareTo("txtVal1") == 0)
+            {
+                if (Octet1_Leave != null)
+                    Octet1_Leave(this, e);
+            }
+            else if (t.Name.CompareTo("txtVal2") == 0)
+            {
+                if (Octet2_Leave != null)
+                    Octet2_Leave(this, e);
+            }
+            else if (t.Name.CompareTo("txtVal3") == 0)
+            {
+                if (Octet3_Leave != null)
+                    Octet3_Leave(this, e);
+            }
+            else if (t.Name.CompareTo("txtVal4") == 0)
+            {
+                if (Octet4_Leave != null)
+                    Octet4_Leave(this, e);
+            }
+        }
+
+        private void lblPointX_EnabledChanged(object sender, EventArgs e)
+        {
+            var t = (Label)sender;
+            Color cl;
+
+            // Each separator label recolours the panel and the control too, so the whole control
+            // turns grey when disabled and back to window colour when enabled.
+            if (t.Enabled == true)
+            {
+                if (t.BackColor != SystemColors.Window)
+                {
+                    cl = SystemColors.Window;
+                    t.BackColor = cl;
+                    cl = SystemColors.Window;
+                    panBs.BackColor = cl;
+                    cl = SystemColors.Window;
+                    this.BackColor = cl;
+                }
+            }
+            else
+            {
+                if (t.BackColor != SystemColors.ButtonFace)
+                {
+                    cl = SystemColors.ButtonFace;
+                    t.BackColor = cl;
+                    cl = SystemColors.ButtonFace;
+                    panBs.BackColor = cl;
+                    cl = SystemColors.ButtonFace;
+                    this.BackColor = cl;
+                }
+            }
+        }
+    }
+}
