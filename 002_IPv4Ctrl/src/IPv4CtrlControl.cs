@@ -94,6 +94,12 @@ namespace IPv4Ctrl
 
         public string ValueString
         {
+            get
+            {
+                int[] v = Value;
+
+                return string.Format("{0}.{1}.{2}.{3}", v[0], v[1], v[2], v[3]);
+            }
             set
             {
                 int i;
@@ -114,6 +120,93 @@ namespace IPv4Ctrl
                     _TxtBox[i].Text = s[i];
                 }
             }
+        }
+
+        /// <summary>
+        /// The four octets; an empty box reads as 0.
+        /// </summary>
+        public int[] Value
+        {
+            get
+            {
+                TextBox[] _TxtBox = { txtVal1, txtVal2, txtVal3, txtVal4 };
+                int[] v = new int[4];
+
+                for (int i = 0; i < 4; i++)
+                {
+                    v[i] = (_TxtBox[i].Text.Length == 0) ? 0 : Convert.ToInt32(_TxtBox[i].Text);
+                }
+                return v;
+            }
+            set
+            {
+                TextBox[] _TxtBox = { txtVal1, txtVal2, txtVal3, txtVal4 };
+
+                for (int i = 0; i < 4; i++)
+                {
+                    _TxtBox[i].Text = value[i].ToString();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Digits pass and a third digit moves on; "." moves on without being typed; Backspace in
+        /// an empty box moves back; other control keys pass; anything else is refused.
+        /// </summary>
+        private void ValueBox_KeyCheck(TextBox box, KeyPressEventArgs e, TextBox prev, TextBox next)
+        {
+            if (char.IsDigit(e.KeyChar))
+            {
+                if (box.Text.Length - box.SelectionLength == 2 && next != null)
+                {
+                    box.SelectedText = e.KeyChar.ToString();
+                    e.Handled = true;
+                    next.Focus();
+                    next.SelectAll();
+                }
+            }
+            else if (e.KeyChar == '.')
+            {
+                e.Handled = true;
+                if (next != null)
+                {
+                    next.Focus();
+                    next.SelectAll();
+                }
+            }
+            else if (e.KeyChar == '\b' && box.Text.Length == 0)
+            {
+                if (prev != null)
+                {
+                    prev.Focus();
+                    prev.SelectionStart = prev.Text.Length;
+                }
+            }
+            else if (!char.IsControl(e.KeyChar))
+            {
+                e.Handled = true;
+            }
+        }
+
+        private void IPv4CtrlControl_EnabledChanged(object sender, EventArgs e)
+        {
+            Control[] _Ctrl = { txtVal1, txtVal2, txtVal3, txtVal4, lblPoint1, lblPoint2, lblPoint3 };
+
+            foreach (Control c in _Ctrl)
+            {
+                c.Enabled = this.Enabled;
+            }
+        }
+
+        private void IPv4CtrlControl_FontChanged(object sender, EventArgs e)
+        {
+            Control[] _Ctrl = { txtVal1, txtVal2, txtVal3, txtVal4, lblPoint1, lblPoint2, lblPoint3 };
+
+            foreach (Control c in _Ctrl)
+            {
+                c.Font = this.Font;
+            }
+            ScaleReSize();
         }
 
         private void panBs_Layout(object sender, LayoutEventArgs e)

@@ -9,7 +9,7 @@ namespace ClrUtil
 	{
 		#region 公開メソッド
 
-		public static object fnFindObject(System.Windows.Forms.Form ParentObject, string ObjectName)
+		public static Control fnFindObject(System.Windows.Forms.Form ParentObject, string ObjectName)
 		{
 			Control[] pObjFind;
 			// The search is recursive through nested containers, and the name match ignores case.
@@ -23,7 +23,7 @@ namespace ClrUtil
 			return null;
 		}
 
-		public static object fnFindObject(System.Windows.Forms.Panel ParentObject, string ObjectName)
+		public static Control fnFindObject(System.Windows.Forms.Panel ParentObject, string ObjectName)
 		{
 			Control[] pObjFind;
 			pObjFind = ParentObject.Controls.Find(ObjectName, true);

@@ -32,6 +32,25 @@ namespace NetLdCfg
         public string strNet7CfgFile;
         #endregion Fields
 
+        /// <summary>
+        /// The prefix comes from the INTIMECFG environment variable, the node's configuration
+        /// folder; the file is netload.cfg directly in the node's folder.
+        /// </summary>
+        public NetCfg()
+        {
+            strINtimeCfg = Environment.GetEnvironmentVariable("INTIMECFG");
+            if (string.IsNullOrEmpty(strINtimeCfg))
+            {
+                strINtimeCfg = "";
+            }
+            else if (!strINtimeCfg.EndsWith(@""))
+            {
+                strINtimeCfg += @"";
+            }
+            strEtc = "";
+            strNet7CfgFile = "netload.cfg";
+        }
+
         #region Methods
 
         private void ds()
@@ -369,6 +388,84 @@ namespace NetLdCfg
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// Writes liaEth back to the file fnRead_Net7Cfg reads. The istack, ifconfig, dhclient and
+        /// default route lines are replaced by new ones at the place of the first of them; every
+        /// other line, and the loopback's ifconfig lines, stay in their order. blRemnant tells
+        /// whether an adapter other than lo0 is left.
+        /// </summary>
+        public void fnWrite_Net7Cfg(string strNode, ref bool blRemnant)
+        {
+            string strDir = strINtimeCfg + strNode + @"" + strEtc;
+            List<string> liaOut = new List<string>();
+            List<string> liaNet = new List<string>();
+            string[] arr;
+            int iInsert = -1;
+
+            if (liaEth == null)
+            {
+                liaEth = new List<EthInfo>();
+            }
+
+            blRemnant = false;
+            liaNet.Add("istack.rta -i " + string.Join(" ", liaEth.Select(eth => eth.strDriver)));
+            foreach (EthInfo eth in liaEth)
+            {
+                if (0 != eth.strDriver.CompareTo("lo0"))
+                {
+                    blRemnant = true;
+                }
+
+                // A DHCP adapter takes its address from the server, so no fixed one is written.
+                if (eth.blDHCP)
+                {
+                    liaNet.Add("dhclient.rta -c dhclient.conf " + eth.strDriver);
+                    continue;
+                }
+
+                foreach (IPInfo ip in eth.IPs)
+                {
+                    if (ip.blIPv6)
+                    {
+                        liaNet.Add(string.Format("ifconfig.rta {0} inet6 {1} prefixlen {2}", eth.strDriver, ip.strIP, ip.byPrefix));
+                    }
+                    else
+                    {
+                        liaNet.Add(string.Format("ifconfig.rta {0} inet {1} netmask {2}", eth.strDriver, ip.strIP, ip.NetMask));
+                    }
+                }
+            }
+            foreach (EthInfo eth in liaEth)
+            {
+                if (!string.IsNullOrEmpty(eth.RouteV4))
+                {
+                    liaNet.Add("route.rta add default " + eth.RouteV4);
+                }
+            }
+
+            foreach (string strLine in aryNetload ?? new string[0])
+            {
+                arr = strLine.Split(' ');
+                if (strLine.StartsWith("#") ||
+                    !(strLine.StartsWith("istack.rta -i", StringComparison.OrdinalIgnoreCase) ||
+                      (strLine.StartsWith("ifconfig.rta", StringComparison.OrdinalIgnoreCase) && (arr.Length < 2 || arr[1] != "lo0")) ||
+                      strLine.StartsWith("dhclient.rta", StringComparison.OrdinalIgnoreCase) ||
+                      strLine.StartsWith("route.rta add default", StringComparison.OrdinalIgnoreCase)))
+                {
+                    liaOut.Add(strLine);
+                }
+                else if (iInsert < 0)
+                {
+                    iInsert = liaOut.Count;
+                }
+            }
+            liaOut.InsertRange((iInsert < 0) ? liaOut.Count : iInsert, liaNet);
+
+            Directory.CreateDirectory(strDir);
+            File.WriteAllLines(strDir + strNet7CfgFile, liaOut.ToArray(), Encoding.Default);
+            aryNetload = liaOut.ToArray();
         }
 
         protected virtual void Dispose(bool disposing)
