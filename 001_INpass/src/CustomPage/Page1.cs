@@ -133,8 +133,8 @@ namespace CustomPage
                         strExt = strExt.ToLower();
                         if (strExt.CompareTo("l3f") == 0)
                         {
-                            s32pos = s.LastIndexOf("\\");
-                            // Takes the text after the last backslash and drops the 4-character
+                            s32pos = s.LastIndexOf(Path.DirectorySeparatorChar);
+                            // Takes the text after the last path separator and drops the 4-character
                             // ".l3f" suffix, e.g. "C:\a\NICList\v6.l3f" gives "v6".
                             string strLName = s.Substring(s32pos + 1, s.Length - s32pos - 5);
                             lsbP1L3fBox.Items.Add(strLName);

@@ -517,7 +517,8 @@ namespace DevComp
 			ulong 	deviceCode;
 			string[] DevList;
 
-			DevList = strDevice.Split('&');
+			// Key names are case-insensitive and some registries (Mono's) return them in lower case.
+			DevList = strDevice.ToUpper().Split('&');
 			// A part that fails to parse is skipped on its own, so the fields set before it keep
 			// their values. Because the same tempDev is reused by the caller, a field that is
 			// missing or fails here keeps the previous device's value.

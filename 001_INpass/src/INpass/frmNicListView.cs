@@ -73,9 +73,9 @@ namespace INpass
                         strExt = strExt.ToLower();
                         if (strExt.CompareTo("l3f") == 0)
                         {
-                            int inPos = fstr.LastIndexOf("\\");
+                            int inPos = fstr.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                             // Strips the directory and the four-character ".l3f" suffix. Example:
-                            // "C:\app\NICList\Foo.l3f" gives inPos at the last backslash and the
+                            // "C:\app\NICList\Foo.l3f" gives inPos at the last separator and the
                             // name "Foo".
                             string strNICListName = fstr.Substring(inPos+1, fstr.Length - inPos - 5);
                             this.cmbNicList.Items.Add(strNICListName);

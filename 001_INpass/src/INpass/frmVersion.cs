@@ -114,7 +114,7 @@ namespace INpass
                     if( strExt.CompareTo( "l3f")!=0)
                         continue;
 
-                    int         iPos         = strFile.LastIndexOf("\\");             //  before the extension file name
+                    int         iPos         = strFile.LastIndexOf(Path.DirectorySeparatorChar);             //  before the extension file name
                     // Strips the folder and the four-character ".l3f" suffix, e.g.
                     // "C:\a\NICList\e1000.l3f" gives iPos 11 and length 21-11-5 = 5, "e1000".
                     string      strFileName  = strFile.Substring( iPos+1, (strFile.Length-iPos)-5);

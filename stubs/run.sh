@@ -1,0 +1,33 @@
+#!/bin/sh
+# Starts the program on this machine's stand-ins: a fresh copy of the registry tree, a run folder
+# with the NIC lists, the fix lists, the node's network startup file and the EtherCAT ini, and the
+# devcon.exe stand-in beside the program. Arguments go to the program.
+set -e
+here=$(cd "$(dirname "$0")" && pwd)
+root=$(dirname "$here")
+out="$root/001_INpass/bin/Debug/net48"
+[ -f "$out/INpass.exe" ] || dotnet build "$root/001_INpass/INpass.csproj" >&2
+
+tmp=$(mktemp -d)
+cp -r "$here/registry" "$tmp/registry"
+cp -r "$out" "$tmp/bin"
+cp "$here/devcon.exe" "$tmp/bin/"
+mkdir -p "$tmp/run" "$tmp/eventlog"
+cp -r "$here/NICList" "$tmp/run/"
+cp "$root/001_INpass/"FixList*.xml "$tmp/run/"
+# Mono's registry gives key names in lower case, so the node is "nodea" here.
+mkdir -p "$tmp/run/intimecfg/nodea" "$tmp/run/ecat/bin/nodea"
+printf '# network startup of the node\nistack.rta -i lo0\n' > "$tmp/run/intimecfg/nodea/netload.cfg"
+printf '[KPAMasterINtime]\nHPE2Ifs=ie1g0\n' > "$tmp/run/ecat/bin/nodea/ecatmkpa.ini"
+
+cd "$tmp/run"
+status=0
+PATH="$here:$PATH" MONO_IOMAP=all MONO_REGISTRY_PATH="$tmp/registry" \
+MONO_EVENTLOG_TYPE="local:$tmp/eventlog" SystemDrive=. STUB_LOG="$tmp/stub.log" \
+INTIMECFG="$tmp/run/intimecfg" mono "$tmp/bin/INpass.exe" "$@" || status=$?
+
+echo "run folder (NIC lists, exports, node and EtherCAT settings): $tmp/run"
+echo "registry copy: $tmp/registry"
+echo "event log: $tmp/eventlog"
+echo "stand-in log: $tmp/stub.log"
+exit $status
