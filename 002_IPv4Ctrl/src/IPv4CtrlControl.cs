@@ -150,13 +150,17 @@ namespace IPv4Ctrl
         }
 
         /// <summary>
-        /// Digits pass and a third digit moves on; "." moves on without being typed; Backspace in
+        /// Digits pass and a third digit moves on; "." moves on from a box with digits typed and is
+        /// never typed itself; Backspace in
         /// an empty box moves back; other control keys pass; anything else is refused.
         /// </summary>
         private void ValueBox_KeyCheck(TextBox box, KeyPressEventArgs e, TextBox prev, TextBox next)
         {
             if (char.IsDigit(e.KeyChar))
             {
+                // A lone 0, as the boxes start, is replaced by the digit typed.
+                if (box.Text == "0")
+                    box.Text = "";
                 if (box.Text.Length - box.SelectionLength == 2 && next != null)
                 {
                     box.SelectedText = e.KeyChar.ToString();
@@ -167,8 +171,10 @@ namespace IPv4Ctrl
             }
             else if (e.KeyChar == '.')
             {
+                // A box just reached, its text all selected, keeps the focus, so the dot after a
+                // third digit is not counted twice.
                 e.Handled = true;
-                if (next != null)
+                if (next != null && box.SelectionLength < box.Text.Length)
                 {
                     next.Focus();
                     next.SelectAll();

@@ -54,7 +54,7 @@ namespace Ellanor
             using (Brush br = new SolidBrush(clIn)) g.FillEllipse(br, rc);
             using (Pen pn = new Pen(AntiAliasColor, 1f)) g.DrawEllipse(pn, rc);
 
-            using (Pen pn = new Pen(clIcon, Math.Max(1f, XIconWidth * r / 22f)))
+            using (Pen pn = new Pen(clIcon, Math.Max(1f, XIconWidth * r / 40f)))
             {
                 pn.StartCap = pn.EndCap = LineCap.Round;
                 pn.LineJoin = LineJoin.Round;

@@ -43,9 +43,9 @@ namespace NetLdCfg
             {
                 strINtimeCfg = "";
             }
-            else if (!strINtimeCfg.EndsWith(@""))
+            else if (!strINtimeCfg.EndsWith(@"\"))
             {
-                strINtimeCfg += @"";
+                strINtimeCfg += @"\";
             }
             strEtc = "";
             strNet7CfgFile = "netload.cfg";
@@ -398,7 +398,7 @@ namespace NetLdCfg
         /// </summary>
         public void fnWrite_Net7Cfg(string strNode, ref bool blRemnant)
         {
-            string strDir = strINtimeCfg + strNode + @"" + strEtc;
+            string strDir = strINtimeCfg + strNode + @"\" + strEtc;
             List<string> liaOut = new List<string>();
             List<string> liaNet = new List<string>();
             string[] arr;
@@ -439,7 +439,8 @@ namespace NetLdCfg
             }
             foreach (EthInfo eth in liaEth)
             {
-                if (!string.IsNullOrEmpty(eth.RouteV4))
+                // 0.0.0.0 is what an empty gateway field gives: no route.
+                if (!string.IsNullOrEmpty(eth.RouteV4) && eth.RouteV4 != "0.0.0.0")
                 {
                     liaNet.Add("route.rta add default " + eth.RouteV4);
                 }
