@@ -42,7 +42,7 @@ static class Harness
         Environment.CurrentDirectory = Run;
     }
 
-    static void CopyTree(string from, string to)
+    public static void CopyTree(string from, string to)
     {
         Directory.CreateDirectory(to);
         foreach (string f in Directory.GetFiles(from))
@@ -68,7 +68,6 @@ static class Harness
     public static void Reset()
     {
         Write(@"intimecfg/nodea/netload.cfg", "# network startup of the node", "istack.rta -i lo0");
-        Write(@"intimecfg/NodeA/netload.cfg", "# comment", "istack.rta -i lo0");
         Write(@"ecat/bin/nodea/ecatmkpa.ini", "[KPAMasterINtime]", "HPE2Ifs=ie1g0");
         foreach (string f in new[] { "FixList.xml", "FixList.ja-JP.xml" })
             File.Copy(Path.Combine(Repo, "001_INpass", f), RunFile(f), true);
@@ -223,8 +222,11 @@ sealed class Wizard : IDisposable
 
     public void Dispose()
     {
-        F.Close();
-        F.Dispose();
+        if (!F.IsDisposed)
+        {
+            F.Close();
+            F.Dispose();
+        }
         Harness.Pump();
     }
 }
