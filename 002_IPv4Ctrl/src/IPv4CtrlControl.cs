@@ -151,8 +151,8 @@ namespace IPv4Ctrl
 
         /// <summary>
         /// Digits pass and a third digit moves on; "." moves on from a box with digits typed and is
-        /// never typed itself; Backspace in
-        /// an empty box moves back; other control keys pass; anything else is refused.
+        /// never typed itself; Backspace in an empty box moves back; other control keys pass;
+        /// anything else is refused.
         /// </summary>
         private void ValueBox_KeyCheck(TextBox box, KeyPressEventArgs e, TextBox prev, TextBox next)
         {

@@ -42,6 +42,7 @@ public class DeviceCompareTests
 
     static uint Position(string location, out string alias)
     {
+        Harness.Reset();
         using (RegistryKey k = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\INpassTests\Location"))
         {
             k.SetValue("LocationInformation", location);
