@@ -30,6 +30,7 @@ static class Harness
         Run = Path.Combine(Root, "run");
         StubLog = Path.Combine(Root, "stub.log");
         EventLogDir = Path.Combine(Root, "eventlog");
+        // Page 6 runs devcon.exe from the program's folder, here the test host's.
         Devcon = Path.Combine(Application.StartupPath, "devcon.exe");
         CopyTree(Path.Combine(Repo, "stubs", "registry"), Path.Combine(Root, "registry"));
         CopyTree(Path.Combine(Repo, "stubs", "NICList"), Path.Combine(Run, "NICList"));
@@ -63,7 +64,7 @@ static class Harness
 
     /// <summary>
     /// Puts back what a test may have changed: node files, fix lists, the passed adapter, the
-    /// EtherCAT master's key, devcon.exe and the stand-in log.
+    /// EtherCAT master's key and the stand-in log.
     /// </summary>
     public static void Reset()
     {
@@ -81,9 +82,11 @@ static class Harness
             k.DeleteValue("", false);
         using (RegistryKey k = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Ellanor\RSIECAT"))
             k.SetValue("InstallBin", @".\ecat\bin");
-        File.Copy(Path.Combine(Repo, "stubs", "devcon.exe"), Devcon, true);
         File.Delete(StubLog);
     }
+
+    /// <summary>Puts the devcon.exe stand-in beside the program until the wizard is closed.</summary>
+    public static void PlaceDevcon() { File.Copy(Path.Combine(Repo, "stubs", "devcon.exe"), Devcon, true); }
 
     public static string StubLogText() { return File.Exists(StubLog) ? File.ReadAllText(StubLog) : ""; }
 
@@ -227,6 +230,7 @@ sealed class Wizard : IDisposable
             F.Close();
             F.Dispose();
         }
+        File.Delete(Harness.Devcon);
         Harness.Pump();
     }
 }

@@ -23,6 +23,7 @@ public class Page6Tests
     {
         using (Wizard w = new Wizard().ToPage2())
         {
+            Harness.PlaceDevcon();
             w.Choose("Intel(R) PRO/100 Adapter #2");
             Harness.Click(w.F.btnP3Next);
             w.StaticTcp("192.168.10.5", "255.255.255.0", "192.168.10.1");
@@ -52,6 +53,7 @@ public class Page6Tests
     {
         using (Wizard w = new Wizard().ToPage2())
         {
+            Harness.PlaceDevcon();
             w.Choose("Intel(R) 82574L Gigabit Network Connection");
             // Going back skips the node and network pages.
             Assert.True(w.F.panPage5.Visible);
@@ -74,7 +76,6 @@ public class Page6Tests
     {
         using (Wizard w = new Wizard().ToPage2())
         {
-            File.Delete(Harness.Devcon);
             w.Choose("Intel(R) PRO/100 Adapter #2");
             Harness.Click(w.F.btnP3Next);
             w.F.rdoP4EthType_0.Checked = true;
