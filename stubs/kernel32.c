@@ -110,7 +110,7 @@ unsigned int GetPrivateProfileString(const char *app, const char *key, const cha
 int WritePrivateProfileString(const char *app, const char *key, const char *str, const char *file)
 {
     char **lines, *path = unix_path(file);
-    int n = read_lines(path, &lines), i, in = 0, done = 0, last = -1;
+    int n = read_lines(path, &lines), i, in = 0, done = 0;
     FILE *f = fopen(path, "w");
     free(path);
     if (!f)
@@ -129,12 +129,11 @@ int WritePrivateProfileString(const char *app, const char *key, const char *str,
         } else {
             fprintf(f, "%s\n", lines[i]);
         }
-        last = in;
         free(lines[i]);
     }
     free(lines);
     if (!done) {
-        if (last != 1)
+        if (!in)
             fprintf(f, "[%s]\n", app);
         fprintf(f, "%s=%s\n", key, str);
     }

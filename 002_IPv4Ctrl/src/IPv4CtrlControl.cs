@@ -194,11 +194,17 @@ namespace IPv4Ctrl
             }
         }
 
+        /// <summary>
+        /// The four boxes and the three separators.
+        /// </summary>
+        private Control[] Parts
+        {
+            get { return new Control[] { txtVal1, txtVal2, txtVal3, txtVal4, lblPoint1, lblPoint2, lblPoint3 }; }
+        }
+
         private void IPv4CtrlControl_EnabledChanged(object sender, EventArgs e)
         {
-            Control[] _Ctrl = { txtVal1, txtVal2, txtVal3, txtVal4, lblPoint1, lblPoint2, lblPoint3 };
-
-            foreach (Control c in _Ctrl)
+            foreach (Control c in Parts)
             {
                 c.Enabled = this.Enabled;
             }
@@ -206,9 +212,7 @@ namespace IPv4Ctrl
 
         private void IPv4CtrlControl_FontChanged(object sender, EventArgs e)
         {
-            Control[] _Ctrl = { txtVal1, txtVal2, txtVal3, txtVal4, lblPoint1, lblPoint2, lblPoint3 };
-
-            foreach (Control c in _Ctrl)
+            foreach (Control c in Parts)
             {
                 c.Font = this.Font;
             }
