@@ -15,15 +15,20 @@ cp "$here/devcon.exe" "$tmp/bin/"
 mkdir -p "$tmp/run" "$tmp/eventlog"
 cp -r "$here/NICList" "$tmp/run/"
 cp "$root/001_INpass/"FixList*.xml "$tmp/run/"
-# Mono's registry gives key names in lower case, so the node is "nodea" here.
-mkdir -p "$tmp/run/intimecfg/nodea" "$tmp/run/ecat/bin/nodea"
-printf '# network startup of the node\nistack.rta -i lo0\n' > "$tmp/run/intimecfg/nodea/netload.cfg"
+# Mono's registry gives key names in lower case, so the nodes are "nodea" and "nodeb" here;
+# nodea holds the passed adapter ie1g0, nodeb none. A drive folder "C:" takes -x's default export.
+mkdir -p "$tmp/run/C:"
+for node in nodea nodeb; do
+  mkdir -p "$tmp/run/intimecfg/$node" "$tmp/run/ecat/bin/$node"
+  printf '# network startup of the node\nistack.rta -i lo0\n' > "$tmp/run/intimecfg/$node/netload.cfg"
+done
 printf '[KPAMasterINtime]\nHPE2Ifs=ie1g0\n' > "$tmp/run/ecat/bin/nodea/ecatmkpa.ini"
+printf '[KPAMasterINtime]\nHPE2Ifs=\n' > "$tmp/run/ecat/bin/nodeb/ecatmkpa.ini"
 
 cd "$tmp/run"
 status=0
 PATH="$here:$PATH" MONO_IOMAP=all MONO_REGISTRY_PATH="$tmp/registry" \
-MONO_EVENTLOG_TYPE="local:$tmp/eventlog" SystemDrive=. STUB_LOG="$tmp/stub.log" \
+MONO_EVENTLOG_TYPE="local:$tmp/eventlog" SystemDrive=C: STUB_LOG="$tmp/stub.log" \
 INTIMECFG="$tmp/run/intimecfg" mono "$tmp/bin/INpass.exe" "$@" || status=$?
 
 echo "run folder (NIC lists, exports, node and EtherCAT settings): $tmp/run"
