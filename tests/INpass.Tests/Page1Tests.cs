@@ -1,5 +1,7 @@
+using System.IO;
 using System.Linq;
 using INpass;
+using Microsoft.Win32;
 using Xunit;
 
 public class Page1Tests
@@ -22,6 +24,31 @@ public class Page1Tests
             // The interrupt comes from the resource list when there is one, else from StaticVector.
             Assert.Equal(17, d.NicList.Single(n => n.DeviceName == "Intel(R) PRO/100 Adapter").IRQ);
             Assert.Equal(11, d.NicList.Single(n => n.DeviceName == "Intel(R) PRO/100 Adapter #2").IRQ);
+
+            // A version key only under Wow6432Node is found as well.
+            const string Key = @"SOFTWARE\TenAsys\INtime\Version";
+            Registry.LocalMachine.DeleteSubKeyTree(Key);
+            try
+            {
+                using (RegistryKey k = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Wow6432Node\TenAsys\INtime\Version"))
+                {
+                    k.SetValue("ProductVersion", "7.0.21002.1");
+                    k.SetValue("PatchLevel", "3");
+                }
+                string ver = "", patch = "", inst = "";
+                new RsiConfig.INtimeCfg().GetINtimeVersion(ref ver, ref patch);
+                Assert.Equal(new[] { "7.0.21002.1", "3" }, new[] { ver, patch });
+                Assert.Equal(Version7 + ".l3f", w.F.pgPage1.MakeINtimeVersionFile(ref inst));
+            }
+            finally
+            {
+                Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Wow6432Node");
+                using (RegistryKey k = Registry.LocalMachine.CreateSubKey(Key))
+                {
+                    k.SetValue("ProductVersion", "7.0.21002.1");
+                    k.SetValue("PatchLevel", "3");
+                }
+            }
         }
     }
 
@@ -30,11 +57,23 @@ public class Page1Tests
     {
         using (Wizard w = new Wizard())
         {
-            w.F.boTestMode = true;
-            Harness.Click(w.F.btnP0Next);
-            Harness.WaitFor(() => w.F.lsbP1L3f.Visible && w.F.lsbP1L3f.Items.Count == 2);
-            Assert.Equal(new[] { Version6, Version7 }, w.F.lsbP1L3f.Items.Cast<string>().OrderBy(s => s));
-            Assert.False(w.F.btnP1Next.Enabled);
+            // An empty list, read again after the batch, gives the choice back.
+            Harness.Write("NICList/Empty.l3f");
+            try
+            {
+                w.F.boTestMode = true;
+                Harness.Click(w.F.btnP0Next);
+                Harness.WaitFor(() => w.F.lsbP1L3f.Visible && w.F.lsbP1L3f.Items.Count == 3);
+                Assert.Equal(new[] { "Empty", Version6, Version7 }, w.F.lsbP1L3f.Items.Cast<string>().OrderBy(s => s));
+                w.F.lsbP1L3f.SelectedItem = "Empty";
+                Harness.Click(w.F.btnSelect);
+                Harness.WaitFor(() => w.F.lsbP1L3f.Enabled && !w.F.pgPage1.blListSelected);
+                Assert.False(w.F.btnP1Next.Enabled);
+            }
+            finally
+            {
+                File.Delete(Harness.RunFile("NICList/Empty.l3f"));
+            }
 
             w.F.lsbP1L3f.SelectedItem = Version6;
             Harness.Click(w.F.btnSelect);

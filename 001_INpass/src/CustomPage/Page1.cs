@@ -125,13 +125,13 @@ namespace CustomPage
                 {
                     string strExt ;
                     int s32pos;
-                    // Any path of 4 or more characters is checked; only the last three characters
-                    // are compared, so "x.l3f" and "xl3f" both match.
+                    // Any path of 4 or more characters is checked; the last four characters must
+                    // be ".l3f", so "xl3f" does not match.
                     if (s.Length >= 4)
                     {
-                        strExt = s.Substring(s.Length - 3, 3);
+                        strExt = s.Substring(s.Length - 4, 4);
                         strExt = strExt.ToLower();
-                        if (strExt.CompareTo("l3f") == 0)
+                        if (strExt.CompareTo(".l3f") == 0)
                         {
                             s32pos = s.LastIndexOf(Path.DirectorySeparatorChar);
                             // Takes the text after the last path separator and drops the 4-character
@@ -143,7 +143,7 @@ namespace CustomPage
                    
                 }
             }
-            catch (System.IO.FileNotFoundException)
+            catch (System.IO.DirectoryNotFoundException)
             {
                 MessageBox.Show(Properties.Resources.P1_MSG_DIR_NOTFOUND, Properties.Resources.P1_MSG_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Environment.ExitCode = 0;
@@ -199,6 +199,15 @@ namespace CustomPage
             btnSelect.Visible = true;
         }
         public delegate void dePage1_Another1Show();
+
+        public delegate void dePage1_WaitCursor(bool blWait);
+        /// <summary>
+        /// Posted with BeginInvoke from the step thread, so the form is changed on the UI thread.
+        /// </summary>
+        public void fnPage1_WaitCursor(bool blWait)
+        {
+            fomForm.UseWaitCursor = blWait;
+        }
 
         public delegate void dePage1_StepChange(int inEndStep, int inEndStepState, int inNextStep);
         /// <summary>
@@ -296,8 +305,8 @@ namespace CustomPage
             try
             {
                 // OpenSubKey returns null rather than throwing for a missing key, so the
-                // Wow6432Node path is tried only if opening throws.
-                Key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(strTenAsys);
+                // Wow6432Node path is tried on null as well as when opening throws.
+                Key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(strTenAsys) ?? Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Wow6432Node\\TenAsys\\INtime\\Version");
             }
             catch
             {
@@ -346,18 +355,18 @@ namespace CustomPage
             return strVer;
         }
         /// <summary>
-        /// Runs on a worker thread; UI changes go through BeginInvoke, but UseWaitCursor and the
-        /// selection flags are touched directly.
+        /// Runs on a worker thread; UI changes go through BeginInvoke, but the selection flags are
+        /// touched directly.
         /// </summary>
         public void fnPage1_StepThread()
         {
+            int s32Step = 1;
             try
             {
                 string s, strNICList;
 
                 DlFile dlFile = new DlFile();
                 int s32Delay = 500;
-                int s32Step;
                 bool blListSelectStart=false;
                 bool blMakel3fstart = false;
                 bool blRecreate;
@@ -365,9 +374,8 @@ namespace CustomPage
                 // ActiveForm can be null when the window lacks focus, so fomForm is cast as a
                 // fallback further down.
                 Form1 fm = Form.ActiveForm as Form1;
-                fomForm.UseWaitCursor = true;
+                fomForm.BeginInvoke(new dePage1_WaitCursor(fnPage1_WaitCursor), true);
 
-                s32Step = 1;
                 fomForm.BeginInvoke(new dePage1_StepChange(fnPage1_StepChange), 9, 1, s32Step);
                 strL3fName = MakeINtimeVersionFile(ref strINtimeInst);
           
@@ -392,7 +400,7 @@ namespace CustomPage
                             fomForm.BeginInvoke(new dePage1_StepChange(fnPage1_StepChange), 1, 3, s32Step);
                             blListSelectStart = true;
                         }
-                        fomForm.UseWaitCursor = false;
+                        fomForm.BeginInvoke(new dePage1_WaitCursor(fnPage1_WaitCursor), false);
                         // Polls every second for blListSelected, set from the UI side; in auto
                         // mode it spins without sleeping.
                         do
@@ -440,6 +448,7 @@ namespace CustomPage
                                     // written file.
                                     process = Process.Start(info);
                                     process.WaitForExit();
+                                    process.Close();
                                 }
                                 catch (Exception e2)
                                 {
@@ -449,10 +458,11 @@ namespace CustomPage
                             }
                             else
                             {
-                                // Clearing the name makes the outer loop re-enter the selection
-                                // wait, but blListSelected is still true from before, so a
-                                // previous selection is reused at once unless it is reset.
+                                // Clearing the name and the selection makes the outer loop
+                                // wait for a new choice in the list box, enabled again.
                                 strL3fName = "";
+                                blListSelected = false;
+                                fomForm.BeginInvoke(new MethodInvoker(delegate { lsbP1L3fBox.Enabled = true; }));
                                 blRecreate = true;
                                 break;
                             }
@@ -472,6 +482,7 @@ namespace CustomPage
                 // Passes the 3 characters ending one before the first '.', e.g. "x 6.2.l3f" gives
                 // " 6."; a name whose first '.' is at index 0 makes the start index negative and
                 // throws.
+                s32Step = 2;
                 dcpDEV.fnL3fToList(s, strL3fName.Substring(strL3fName.IndexOf(".") - 1, 3), fm.dcpDevice.FList);           //  Node NIC List Create
 
                 if (blAuto == false)
@@ -480,22 +491,27 @@ namespace CustomPage
                 // Steps 2 to 4 run in this order because each list depends on the previous ones:
                 // node list, then PC list, then the compatible list.
                 fomForm.BeginInvoke(new dePage1_StepChange(fnPage1_StepChange), 2, 1, 3);
+                s32Step = 3;
                 dcpDEV.fnCreatePcDeviceList();                              //      PC NIC List Create
                 if (blAuto == false)
                     Thread.Sleep(s32Delay);
 
                 fomForm.BeginInvoke(new dePage1_StepChange(fnPage1_StepChange), 3, 1, 4);
+                s32Step = 4;
                 dcpDEV.fnCreateCompatibleList();
                 if (blAuto == false)
                     Thread.Sleep(s32Delay);
 
                 fomForm.BeginInvoke(new dePage1_StepChange(fnPage1_StepChange), 4, 1, 99);
 
-                fomForm.UseWaitCursor = false;
+                fomForm.BeginInvoke(new dePage1_WaitCursor(fnPage1_WaitCursor), false);
             }
             catch (Exception ee1)
             {
+                // The failed step shows NG and the wait cursor ends; Next stays disabled.
                 Console.WriteLine(ee1.Message);
+                fomForm.BeginInvoke(new dePage1_StepChange(fnPage1_StepChange), s32Step, ENDSTEP_NG, 0);
+                fomForm.BeginInvoke(new dePage1_WaitCursor(fnPage1_WaitCursor), false);
             }
         }
 

@@ -67,11 +67,11 @@ namespace INpass
                     // Substring below would throw.
                     if (fstr.Length >= 4)
                     {
-                        // Only the last three characters are compared, lowercased, so "x.L3F" also
-                        // matches; the dot itself is not checked here.
-                        strExt = fstr.Substring(fstr.Length - 3, 3); 
+                        // The last four characters are compared, lowercased, so "x.L3F" also
+                        // matches and "xl3f" does not.
+                        strExt = fstr.Substring(fstr.Length - 4, 4); 
                         strExt = strExt.ToLower();
-                        if (strExt.CompareTo("l3f") == 0)
+                        if (strExt.CompareTo(".l3f") == 0)
                         {
                             int inPos = fstr.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                             // Strips the directory and the four-character ".l3f" suffix. Example:

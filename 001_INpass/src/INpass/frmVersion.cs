@@ -107,11 +107,10 @@ namespace INpass
                     if( strFile.Length < 4)                                           //  INTime module, there are other that has the capacity of the 3 character .There was a file without an extension
                         continue;
 
-                    strExt = strFile.Substring(strFile.Length - 3, 3);                //  get the extension 
+                    strExt = strFile.Substring(strFile.Length - 4, 4);                //  get the extension 
                     strExt = strExt.ToLower();                                        //  convert to lowercase
-                    // Only the last three characters are compared, so a name like "xl3f" with no
-                    // dot also passes the filter.
-                    if( strExt.CompareTo( "l3f")!=0)
+                    // The dot is compared too, so a name like "xl3f" does not pass the filter.
+                    if( strExt.CompareTo( ".l3f")!=0)
                         continue;
 
                     int         iPos         = strFile.LastIndexOf(Path.DirectorySeparatorChar);             //  before the extension file name

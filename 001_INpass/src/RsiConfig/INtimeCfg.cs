@@ -55,8 +55,8 @@ namespace RsiConfig
             try
             {
                 // OpenSubKey returns null rather than throwing when the key is absent, so the
-                // Wow6432Node path here is reached only on an exception.
-                SubKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\TenAsys\\INtime\\Version");
+                // Wow6432Node path is tried on null as well as on an exception.
+                SubKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\TenAsys\\INtime\\Version") ?? Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Wow6432Node\\TenAsys\\INtime\\Version");
             }
             catch
             {
@@ -299,12 +299,13 @@ namespace RsiConfig
             try
             {
                 // Cast failure, for example a target without RtTCP protocol info, returns 0 and
-                // skips all configuration.
+                // skips all configuration; so does a target with no protocol info.
                 rtpProtocolInfo = (RtTCP)diTarget.rtpProtocolInfo;
+                if( rtpProtocolInfo == null)
+                    return( 0);
             }
             catch
             {
-                // A null rtpProtocolInfo passes the cast and throws on the IPv4 access below.
                 return( 0);            // add/remove only 
             }
 
