@@ -38,6 +38,10 @@ public class NodeSettingsTests
         // A node with no file gets one; with no Autoload key the result says so.
         Assert.Equal(0x12, cfg.SetUpNetloadCfg(null, Adapter("nodec", 1, null), true));
         Assert.Equal(new[] { "istack.rta -i ie1g0", "dhclient.rta -c dhclient.conf ie1g0" }, Harness.Lines("intimecfg/nodec/netload.cfg"));
+
+        // A target with no protocol info changes nothing.
+        Assert.Equal(0, cfg.SetUpNetloadCfg(null, new DeviceInformation { RtDriverName = "ie1g", NodeName = "nodea" }, true));
+        Assert.Equal(new[] { "# comment", "istack.rta -i lo0", "loader.rta other.rta" }, Harness.Lines("intimecfg/nodea/netload.cfg"));
     }
 
     [Fact]
@@ -50,5 +54,23 @@ public class NodeSettingsTests
         Assert.Equal("HPE2Ifs=ie1g1 ie1g0", Harness.Lines("ecat/bin/nodea/ecatmkpa.ini")[1]);
         Assert.Equal(0, ecat.RemoveConfig("nodea", "ie1g", 0));
         Assert.Equal(new[] { "[KPAMasterINtime]", "HPE2Ifs=ie1g0" }, System.Array.ConvertAll(Harness.Lines("ecat/bin/nodea/ecatmkpa.ini"), l => l.Trim()));
+
+        // Whole entries only: instance 1 is not taken for 12 or 10, nor 3 for 31.
+        Harness.Write("ecat/bin/nodea/ecatmkpa.ini", "[KPAMasterINtime]", "HPE2Ifs=ie1g12 ie1g1");
+        Assert.Equal(0, ecat.SetupConfig("nodea", "ie1g", 1));
+        Assert.Equal("HPE2Ifs=ie1g1 ie1g12", Harness.Lines("ecat/bin/nodea/ecatmkpa.ini")[1].Trim());
+        Harness.Write("ecat/bin/nodea/ecatmkpa.ini", "[KPAMasterINtime]", "HPE2Ifs=ie1g0 ie1g1 ie1g3 ie1g10 ie1g31");
+        Assert.Equal(0, ecat.RemoveConfig("nodea", "ie1g", 1));
+        Assert.Equal("HPE2Ifs=ie1g0 ie1g2 ie1g9 ie1g30", Harness.Lines("ecat/bin/nodea/ecatmkpa.ini")[1].Trim());
+
+        // The master under its other key name; a node without a folder; no key at all.
+        Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Ellanor\RSIECAT");
+        using (RegistryKey k = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Ellanor\RSI-ECAT"))
+            k.SetValue("InstallBin", @".\ecat\bin");
+        Assert.Equal(@".\ecat\bin", ecat.GetInstallPath());
+        Assert.Equal(4, ecat.SetupConfig("nodez", "ie1g", 0));
+        Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Ellanor\RSI-ECAT");
+        Assert.Equal(2, ecat.SetupConfig("nodea", "ie1g", 0));
+        Harness.Reset();
     }
 }

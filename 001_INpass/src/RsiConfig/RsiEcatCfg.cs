@@ -79,10 +79,9 @@ namespace RsiConfig
 
 			try
 			{
-				// OpenSubKey returns null rather than throwing when the key is missing, so a
-				// missing RSIECAT key does not fall through to the RSI-ECAT path below; only an
-				// exception reaches that fallback.
-				regKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RegDirInstallPath1);
+				// OpenSubKey returns null rather than throwing when the key is missing, so the
+				// RSI-ECAT path is tried on null as well as on an exception.
+				regKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RegDirInstallPath1) ?? Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RegDirInstallPath2);
 			}
 			catch(Exception)
 			{
@@ -97,14 +96,12 @@ namespace RsiConfig
 
 			}
 
-			// Only the first Wow6432Node path is tried here; RegDirInstallPath2_64 is never
-			// opened.
 			if(regKey == null)
 			{
 				//Windows64Bit
 				try
 				{
-					regKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RegDirInstallPath1_64);
+					regKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RegDirInstallPath1_64) ?? Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RegDirInstallPath2_64);
 				}
 				catch(Exception)
 				{
@@ -251,9 +248,8 @@ namespace RsiConfig
 				{
 					return 1;
 				}
-				// GetInstallPath returns null, not "", on failure, so a null path passes this
-				// check and ends up formatted as an empty prefix.
-				if("" == InstPath)
+				// GetInstallPath returns null, not "", on failure.
+				if(string.IsNullOrEmpty(InstPath))
 				{
 					return 2;
 				}
@@ -286,9 +282,8 @@ namespace RsiConfig
 				if(0 != strGeted.Length)
 				{
 					var strDrvIn = string.Format(@"{0}{1}", DriverName, InstanceNo);
-					// Plain substring removal: removing "Drv1" also strips the "Drv1" inside
-					// "Drv12", leaving "2".
-					var tmpStr = strGeted.ToString().Replace(strDrvIn, "");
+					// Whole entries only: removing "Drv1" leaves "Drv12" as it is.
+					var tmpStr = (" " + strGeted + " ").Replace(" " + strDrvIn + " ", " ").Trim();
 					string strWork = strDrvIn + " " + tmpStr;
 					// Only one pass, so three or more spaces in a row are merely shortened, not
 					// reduced to one.
@@ -302,9 +297,11 @@ namespace RsiConfig
 				//showwcp -p に、ドライバを追加して、反映
 				try 
 				{
-					// The byte result is ignored; a failed write does not throw, so it still
-					// returns 0.
-					WritePrivateProfileString("KPAMasterINtime", KeyHPE, setWcp, iniPath);
+					// A failed write does not throw; it gives 0.
+					if(0 == WritePrivateProfileString("KPAMasterINtime", KeyHPE, setWcp, iniPath))
+					{
+						return 4;
+					}
 				}
 				catch(System.Exception ex) 
 				{
@@ -351,7 +348,7 @@ namespace RsiConfig
 				{
 					return 1;
 				}
-				if("" == InstPath)
+				if(string.IsNullOrEmpty(InstPath))
 				{
 					return 2;
 				}
@@ -380,7 +377,7 @@ namespace RsiConfig
 				if(0 != strGeted.Length)
 				{
 					string strDrvOut = string.Format(@"{0}{1}", DriverName, InstanceNo);
-					string strDmy = strGeted.Replace(strDrvOut, "");
+					string strDmy = (" " + strGeted + " ").Replace(" " + strDrvOut + " ", " ").Trim();
 					setWcp = strDmy.Replace("  ", " ");
 				}
 				else
@@ -405,9 +402,8 @@ namespace RsiConfig
 						{
 							//見つかったら、直前の番号を付与して、現在の番号を削除
 							string strTgtAft = string.Format(@"{0}{1}", DriverName, (intIdx-1));
-							// Replace hits every occurrence, including the prefix of longer
-							// numbers, such as "Drv3" inside "Drv31".
-							setWcp = setWcp.Replace(strTgt, strTgtAft);
+							// Whole entries only, so "Drv31" is not taken for "Drv3".
+							setWcp = (" " + setWcp + " ").Replace(" " + strTgt + " ", " " + strTgtAft + " ").Trim();
 						}
 					}
 				}
