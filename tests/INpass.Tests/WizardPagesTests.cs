@@ -44,6 +44,14 @@ public class WizardPagesTests
             Assert.Equal(0, w.Target.Instance);
             Assert.True(w.F.panPage4.Visible);
         }
+        // No nodes reported: page 3 is passed over and the adapter goes to NodeA.
+        using (Wizard w = new Wizard().ToPage2())
+        {
+            w.F.dcpDevice.INtimeNodes.Clear();
+            w.Choose("Intel(R) PRO/100 Adapter #2");
+            Assert.True(w.F.panPage4.Visible);
+            Assert.Equal("NodeA", w.Target.NodeName);
+        }
     }
 
     [Fact]

@@ -264,6 +264,9 @@ namespace CustomPage
             }
             catch
             {
+                // The retry builds the columns, groups and rows anew.
+                lsvDevice.Clear();
+                lsvDevice.Groups.Clear();
                 blInitialize = false;
             }
             return 0;
@@ -324,9 +327,9 @@ namespace CustomPage
 
                 foreach (string s in dcpDevice.INtimeNodes)
                     cmbP3Node.Items.Add(s);
-                // Throws if INtimeNodes is empty, since index 0 does not exist in an empty combo
-                // box.
-                cmbP3Node.SelectedIndex = 0;
+                // An empty node list leaves the combo box without a selection.
+                if (0 < cmbP3Node.Items.Count)
+                    cmbP3Node.SelectedIndex = 0;
             }
             return 0;
         }

@@ -168,6 +168,9 @@ namespace INpass
 
 			foreach (string command in commands)
 			{
+				// Set only by an option in this same word, which is then no export path.
+				forceOverwrite = false;
+
 				// 自動選択
 				if( (0 == String.Compare(command, "useirq", true)) || (0 == String.Compare(command, "-q", true)) )
 				{
@@ -175,7 +178,7 @@ namespace INpass
 				}
 
 				// 表示言語の強制
-				if ( 0 == String.Compare(command, 0, "-lang:", 0, 5, true))
+				if ( 0 == String.Compare(command, 0, "-lang:", 0, 6, true))
 				{
 					forceOverwrite = true;
 					String values = command.Split(':')[1];
@@ -240,7 +243,7 @@ namespace INpass
 				}
 
 				// 各種機能のSKIP
-				if ( 0 == String.Compare(command, 0, "-skip:", 0, 5, true))
+				if ( 0 == String.Compare(command, 0, "-skip:", 0, 6, true))
 				{
 					forceOverwrite = true;
 
@@ -260,10 +263,9 @@ namespace INpass
 					//この場合のコマンド語はエクスポートファイルのパス
 					if (false == forceOverwrite)
 					{
-						// Any earlier "-q", "-lang:", "-ni", "-i" or "-skip:" sets forceOverwrite,
-						// which makes the path after "-x" ignored in favour of SystemDrive. For
-						// example, "-q -x d:\out" exports to "c:\niclist.csv" when SystemDrive is
-						// "c:".
+						// An option right after "-x" ("-q", "-lang:", "-ni", "-i" or "-skip:") is no
+						// path, so the export goes to SystemDrive. For example, "-x -q" exports to
+						// "c:\niclist.csv" when SystemDrive is "c:".
 						this.strExportPath = command;
 					}
 					else
@@ -715,7 +717,7 @@ namespace INpass
 			if (2 > this.dcpDevice.INtimeNodes.Count)
 			{
 				DevComp.DeviceInformation nicCFG = this.dcpDevice.NicList[this.inTargetIndex];
-				nicCFG.NodeName = this.dcpDevice.INtimeNodes[0];
+				nicCFG.NodeName = (0 < this.dcpDevice.INtimeNodes.Count) ? this.dcpDevice.INtimeNodes[0] : "NodeA";
 				nicCFG.Instance = this.dcpDevice.fnGetInstanceNo(nicCFG);
 				pgPage3.fnPage3_Load(this.dcpDevice, nicCFG);
 				pgPage4.fnPage4_Load(nicCFG, this.blForced);
@@ -1383,6 +1385,7 @@ namespace INpass
 		{
 			frmNicListView frmNLV = new frmNicListView();
 			frmNLV.ShowDialog();
+			frmNLV.Dispose();
 		}
 
 		/// <summary>
@@ -1392,6 +1395,7 @@ namespace INpass
 		{
 			frmVersion frmVer = new frmVersion(this.boTestMode, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
 			frmVer.ShowDialog();
+			frmVer.Dispose();
 		}
 
 		private void P2CtxMenu_Copy_Click(object sender, EventArgs e)
