@@ -39,6 +39,7 @@ public class FixListTests
         Assert.Equal(new object[] { true, 0x8086, 0x10D3, "82574L", "IE1G", FixListItem.ProtocolType.Other, FixListItem.AlertLevel.Unsupport, "s", "l", "d" },
                      new object[] { loaded[2].Enabled, loaded[2].VendorID, loaded[2].DeviceID, loaded[2].DeviceName, loaded[2].DriverName, loaded[2].Protocol, loaded[2].Level, loaded[2].MessageShort, loaded[2].MessageLong, loaded[2].Description });
         Assert.Empty(FixList.Load("en-US"));
+        Assert.Throws<System.IO.DirectoryNotFoundException>(() => FixList.Save(Harness.RunFile("none/FixList.xml"), typeof(FixList), Sample()));
         Harness.Reset();
     }
 }

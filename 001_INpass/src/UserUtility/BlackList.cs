@@ -69,9 +69,9 @@ namespace UserUtility
             }
             catch (Exception ex)
             {
-                // Failures are only written to the console; the caller gets no signal that the
-                // save did not happen.
+                // Written to the console and passed on, so the caller knows the save failed.
                 System.Console.WriteLine(ex.Message);
+                throw;
             }
         }
         /// <summary>

@@ -23,9 +23,9 @@ namespace UserUtility
             }
             catch (Exception ex)
             {
-                // Errors are only written to the console; the caller is not told that saving
-                // failed.
+                // Written to the console and passed on, so the caller knows saving failed.
                 Console.WriteLine(ex.Message);
+                throw;
             }
         }
 
