@@ -72,15 +72,15 @@ namespace IPv4Ctrl
             _with5.Top = newY;
 
             var _with6 = lblPoint2;
-            _with6.Left = txtVal2.Left + txtVal2.Width;
+            _with6.Left = lblPoint1.Left + lblPoint1.Width + txtVal2.Width;
             _with6.Top = newY;
 
             var _with7 = lblPoint3;
-            _with7.Left = txtVal3.Left + txtVal3.Width;
+            _with7.Left = lblPoint2.Left + lblPoint2.Width + txtVal3.Width;
             _with7.Top = newY;
 
-            // Boxes are placed after the separators, and each separator is placed from its box's
-            // old Left, so a second layout pass is needed before positions settle.
+            // Boxes are placed after the separators; each separator is placed from the one before
+            // it and the new box width, so one pass settles all positions.
             txtVal1.Left = 0;
             txtVal2.Left = lblPoint1.Left + lblPoint1.Width;
             txtVal3.Left = lblPoint2.Left + lblPoint2.Width;
@@ -111,11 +111,11 @@ namespace IPv4Ctrl
                 _TxtBox[2] = txtVal3;
                 _TxtBox[3] = txtVal4;
 
-                // More than four dot-separated parts would index past the array and throw; fewer
-                // parts leave the remaining boxes unchanged.
+                // Parts past the fourth are ignored; fewer parts leave the remaining boxes
+                // unchanged.
                 string[] s = value.Split('.');
 
-                for (i = 0; i < s.Length; i++)
+                for (i = 0; i < s.Length && i < 4; i++)
                 {
                     _TxtBox[i].Text = s[i];
                 }

@@ -168,6 +168,7 @@ namespace DevComp
 				}
 				foreach (string subKeyName in regNodes.GetSubKeyNames()) {
 					try {
+						if (regNode != null) regNode.Close();	// the previous node's key
 						regNode	= regNodes.OpenSubKey(subKeyName);
 					}
 					catch {
@@ -221,6 +222,7 @@ namespace DevComp
 					}
 					foreach (string subKeyName in regNodes.GetSubKeyNames()) {
 						try {
+							if (regNode != null) regNode.Close();	// the previous node's key
 							regNode	= regNodes.OpenSubKey(subKeyName);
 						}
 						catch {

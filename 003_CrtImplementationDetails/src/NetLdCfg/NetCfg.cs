@@ -100,8 +100,8 @@ namespace NetLdCfg
             for (Index = 0; Index < aryParam.Length; Index++)
             {
                 tmpStr = aryParam[Index];
-                // Only the prefix is matched without regard to case; the key checks below are
-                // case-sensitive, so "Driver:eth0" passes here but is then skipped.
+                // The prefix and the driver key are matched without regard to case; the other
+                // key checks below are case-sensitive.
                 if (0 == (string.Compare(tmpStr, 0, strDRIVER, 0,
                          strDRIVER.Length, true)))
                 {
@@ -110,7 +110,7 @@ namespace NetLdCfg
                     {
                         strID = arrStr2[i];
                         aryCmd = strID.Split(':');
-                        if (0 == aryCmd[0].CompareTo(strDRIVER))
+                        if (0 == string.Compare(aryCmd[0], strDRIVER, true))
                         {
                             eiCurrent = null;
                             // No break, so with duplicate driver names the last match is edited.
