@@ -12,8 +12,11 @@ public class Page1Tests
     [Fact]
     public void FindsTheVersionListAndBuildsTheThreeLists()
     {
+        // The step thread changes the form only through the UI thread.
+        System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = true;
         using (Wizard w = new Wizard().ToPage1())
         {
+            System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
             DevComp.DeviceCompare d = w.F.dcpDevice;
             Assert.Equal(Version7 + ".l3f", w.F.pgPage1.strL3fName);
             Assert.Equal(4, d.L3fList.Count);
