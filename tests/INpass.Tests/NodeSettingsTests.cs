@@ -71,6 +71,7 @@ public class NodeSettingsTests
         Assert.Equal(4, ecat.SetupConfig("nodez", "ie1g", 0));
         Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Ellanor\RSI-ECAT");
         Assert.Equal(2, ecat.SetupConfig("nodea", "ie1g", 0));
+        Assert.Equal(2, ecat.RemoveConfig("nodea", "ie1g", 0));
         Harness.Reset();
     }
 }
