@@ -5,8 +5,8 @@
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 root=$(dirname "$here")
-out="$root/001_INpass/bin/Debug/net48"
-[ -f "$out/INpass.exe" ] || dotnet build "$root/001_INpass/INpass.csproj" >&2
+out="$root/INpass/bin/Debug/net48"
+[ -f "$out/INpass.exe" ] || dotnet build "$root/INpass/INpass.csproj" >&2
 
 tmp=$(mktemp -d)
 cp -r "$here/registry" "$tmp/registry"
@@ -14,7 +14,7 @@ cp -r "$out" "$tmp/bin"
 cp "$here/devcon.exe" "$tmp/bin/"
 mkdir -p "$tmp/run" "$tmp/eventlog"
 cp -r "$here/NICList" "$tmp/run/"
-cp "$root/001_INpass/"FixList*.xml "$tmp/run/"
+cp "$root/INpass/"FixList*.xml "$tmp/run/"
 # Mono's registry gives key names in lower case, so the nodes are "nodea" and "nodeb" here;
 # nodea holds the passed adapter ie1g0, nodeb none. A drive folder "C:" takes -x's default export.
 mkdir -p "$tmp/run/C:"

@@ -33,7 +33,7 @@ public class ExportTests
         Harness.Reset();
         string csv = Harness.RunFile("cli.csv");
         File.Delete(csv);
-        ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(Harness.Repo, "001_INpass/bin/Debug/net48/INpass.exe") + "\" -q -x cli.csv");
+        ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(Harness.Repo, "INpass/bin/Debug/net48/INpass.exe") + "\" -q -x cli.csv");
         info.UseShellExecute = false;
         info.WorkingDirectory = Harness.Run;
         info.EnvironmentVariables["MONO_IOMAP"] = "all";

@@ -71,7 +71,7 @@ static class Harness
         Write(@"intimecfg/nodea/netload.cfg", "# network startup of the node", "istack.rta -i lo0");
         Write(@"ecat/bin/nodea/ecatmkpa.ini", "[KPAMasterINtime]", "HPE2Ifs=ie1g0");
         foreach (string f in new[] { "FixList.xml", "FixList.ja-JP.xml" })
-            File.Copy(Path.Combine(Repo, "001_INpass", f), RunFile(f), true);
+            File.Copy(Path.Combine(Repo, "INpass", f), RunFile(f), true);
         using (RegistryKey k = Registry.LocalMachine.CreateSubKey(Individuals + @"nodea\RtDrm"))
         {
             foreach (string n in k.GetValueNames())
