@@ -51,33 +51,26 @@ namespace IPv4Ctrl
             newW = (panBs.Width - newpointW) / 4;
             newY = (panBs.Height - txtVal1.Height) / 2;
 
-            var _with1 = txtVal1;
-            _with1.Width = newW;
-            _with1.Top = newY;
+            txtVal1.Width = newW;
+            txtVal1.Top = newY;
 
-            var _with2 = txtVal2;
-            _with2.Width = newW;
-            _with2.Top = newY;
+            txtVal2.Width = newW;
+            txtVal2.Top = newY;
 
-            var _with3 = txtVal3;
-            _with3.Width = newW;
-            _with3.Top = newY;
+            txtVal3.Width = newW;
+            txtVal3.Top = newY;
 
-            var _with4 = txtVal4;
-            _with4.Width = newW;
-            _with4.Top = newY;
+            txtVal4.Width = newW;
+            txtVal4.Top = newY;
 
-            var _with5 = lblPoint1;
-            _with5.Left = txtVal1.Width;
-            _with5.Top = newY;
+            lblPoint1.Left = txtVal1.Width;
+            lblPoint1.Top = newY;
 
-            var _with6 = lblPoint2;
-            _with6.Left = lblPoint1.Left + lblPoint1.Width + txtVal2.Width;
-            _with6.Top = newY;
+            lblPoint2.Left = lblPoint1.Left + lblPoint1.Width + txtVal2.Width;
+            lblPoint2.Top = newY;
 
-            var _with7 = lblPoint3;
-            _with7.Left = lblPoint2.Left + lblPoint2.Width + txtVal3.Width;
-            _with7.Top = newY;
+            lblPoint3.Left = lblPoint2.Left + lblPoint2.Width + txtVal3.Width;
+            lblPoint3.Top = newY;
 
             // Boxes are placed after the separators; each separator is placed from the one before
             // it and the new box width, so one pass settles all positions.
@@ -237,7 +230,7 @@ namespace IPv4Ctrl
         private void txtValX_Leave(object sender, EventArgs e)
         {
             var t = (TextBox)sender;
-            int t1;
+            int iValue;
 
             // An empty part becomes "0" on leave, so the host always sees a number after the part
             // loses focus.
@@ -250,9 +243,9 @@ namespace IPv4Ctrl
                 // Convert.ToInt32 throws FormatException on non-digit text and OverflowException
                 // past Int32 range; only values above 255 are clamped, a leading minus sign would
                 // pass through.
-                t1 = Convert.ToInt32(t.Text);
+                iValue = Convert.ToInt32(t.Text);
 
-                if (255 < t1)
+                if (255 < iValue)
                     t.Text = "255";
             }
 
@@ -283,7 +276,6 @@ namespace IPv4Ctrl
         private void lblPointX_EnabledChanged(object sender, EventArgs e)
         {
             var t = (Label)sender;
-            Color cl;
 
             // Each separator label recolours the panel and the control too, so the whole control
             // turns grey when disabled and back to window colour when enabled.
@@ -291,24 +283,18 @@ namespace IPv4Ctrl
             {
                 if (t.BackColor != SystemColors.Window)
                 {
-                    cl = SystemColors.Window;
-                    t.BackColor = cl;
-                    cl = SystemColors.Window;
-                    panBs.BackColor = cl;
-                    cl = SystemColors.Window;
-                    this.BackColor = cl;
+                    t.BackColor = SystemColors.Window;
+                    panBs.BackColor = SystemColors.Window;
+                    this.BackColor = SystemColors.Window;
                 }
             }
             else
             {
                 if (t.BackColor != SystemColors.ButtonFace)
                 {
-                    cl = SystemColors.ButtonFace;
-                    t.BackColor = cl;
-                    cl = SystemColors.ButtonFace;
-                    panBs.BackColor = cl;
-                    cl = SystemColors.ButtonFace;
-                    this.BackColor = cl;
+                    t.BackColor = SystemColors.ButtonFace;
+                    panBs.BackColor = SystemColors.ButtonFace;
+                    this.BackColor = SystemColors.ButtonFace;
                 }
             }
         }
