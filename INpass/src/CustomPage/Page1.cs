@@ -112,7 +112,7 @@ namespace CustomPage
 
             BtnTip cBtnTip;
             cBtnTip = new BtnTip();
-            cBtnTip.DefaultSetting(ObjCtrl.fnFindObject(panPage1, "btnP1Next") as global::System.Windows.Forms.Control, Properties.Resources.PX_BTN_DESC_NEXT);
+            cBtnTip.DefaultSetting(ObjCtrl.fnFindObject(panPage1, "btnP1Next"), Properties.Resources.PX_BTN_DESC_NEXT);
 
 
             // The NICList folder is taken relative to the current directory, not the executable's
@@ -442,7 +442,7 @@ namespace CustomPage
                                     info.FileName = System.Environment.GetEnvironmentVariable("ComSpec");
                                     info.CreateNoWindow = true;
                                     info.WindowStyle = ProcessWindowStyle.Normal;
-                                    info.Arguments = string.Format("/c makel3f.bat");
+                                    info.Arguments = "/c makel3f.bat";
                                     Process process;
                                     // Waits for the batch to finish so the retry reads the newly
                                     // written file.

@@ -123,11 +123,11 @@ namespace CustomPage
 
                 BtnTip cBtnTip;
                 cBtnTip = new BtnTip();
-                cBtnTip.DefaultSetting(ObjCtrl.fnFindObject(panPage2, "btnP2Next") as global::System.Windows.Forms.Control, Properties.Resources.PX_BTN_DESC_NEXT);
+                cBtnTip.DefaultSetting(ObjCtrl.fnFindObject(panPage2, "btnP2Next"), Properties.Resources.PX_BTN_DESC_NEXT);
                 cBtnTip = new BtnTip();
-                cBtnTip.DefaultSetting(ObjCtrl.fnFindObject(panPage2, "btnP2Export") as global::System.Windows.Forms.Control, Properties.Resources.PX_BTN_DESC_EXPORT);
+                cBtnTip.DefaultSetting(ObjCtrl.fnFindObject(panPage2, "btnP2Export"), Properties.Resources.PX_BTN_DESC_EXPORT);
                 cBtnTip = new BtnTip();
-                cBtnTip.DefaultSetting(ObjCtrl.fnFindObject(panPage2, "btnP2Exit") as global::System.Windows.Forms.Control, Properties.Resources.PX_BTN_DESC_EXIT);
+                cBtnTip.DefaultSetting(ObjCtrl.fnFindObject(panPage2, "btnP2Exit"), Properties.Resources.PX_BTN_DESC_EXIT);
 
                 lblP2Msg.Text = Properties.Resources.P2_INFORMATION;
 

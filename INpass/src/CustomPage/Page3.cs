@@ -41,9 +41,9 @@ namespace CustomPage
                 blInitialize = true;
                 BtnTip cBtnTip;
                 cBtnTip = new BtnTip();
-                cBtnTip.DefaultSetting(ObjCtrl.fnFindObject(panPage3, "btnP3Next") as global::System.Windows.Forms.Control, Properties.Resources.PX_BTN_DESC_NEXT);
+                cBtnTip.DefaultSetting(ObjCtrl.fnFindObject(panPage3, "btnP3Next"), Properties.Resources.PX_BTN_DESC_NEXT);
                 cBtnTip = new BtnTip();
-                cBtnTip.DefaultSetting(ObjCtrl.fnFindObject(panPage3, "btnP3Back") as global::System.Windows.Forms.Control, Properties.Resources.PX_BTN_DESC_BACK);
+                cBtnTip.DefaultSetting(ObjCtrl.fnFindObject(panPage3, "btnP3Back"), Properties.Resources.PX_BTN_DESC_BACK);
 
                 lblP3Msg.Text = Properties.Resources.P3_INFORMATION;
                 lblP3Info1.Text = Properties.Resources.P3_INFO1;

@@ -122,7 +122,7 @@ namespace INpass
             ClrUtil.BtnTip bt = new ClrUtil.BtnTip();
             
             //---
-            bt.DefaultSetting(ClrUtil.ObjCtrl.fnFindObject(this, "btnViewClose") as Control,
+            bt.DefaultSetting(ClrUtil.ObjCtrl.fnFindObject(this, "btnViewClose"),
                 INpass.Properties.Resources.PX_BTN_DESC_EXIT);
             //---
         }
@@ -223,7 +223,7 @@ namespace INpass
         private void frmNicListView_KeyDown(object sender, KeyEventArgs e)
         {
             // KeyPreview is on, so Ctrl+F reaches the form even while the list or combo has focus.
-            if ((int)Keys.Control == (int)(e.Modifiers & Keys.Control)
+            if (Keys.Control == (e.Modifiers & Keys.Control)
                 && Keys.F == e.KeyCode )
             {
                 this.txtSearch.Focus();
