@@ -376,7 +376,7 @@ namespace CustomPage
                 Form1 fm = Form.ActiveForm as Form1;
                 fomForm.BeginInvoke(new dePage1_WaitCursor(fnPage1_WaitCursor), true);
 
-                fomForm.BeginInvoke(new dePage1_StepChange(fnPage1_StepChange), 9, 1, s32Step);
+                fomForm.BeginInvoke(new dePage1_StepChange(fnPage1_StepChange), 9, ENDSTEP_OK, s32Step);
                 strL3fName = MakeINtimeVersionFile(ref strINtimeInst);
           
                 // Test mode forces the manual list selection path even when the version file could
@@ -397,7 +397,7 @@ namespace CustomPage
                             if (blAuto == false)
                                 Thread.Sleep(100);
                             Application.DoEvents();
-                            fomForm.BeginInvoke(new dePage1_StepChange(fnPage1_StepChange), 1, 3, s32Step);
+                            fomForm.BeginInvoke(new dePage1_StepChange(fnPage1_StepChange), 1, ENDSTEP_SKIP, s32Step);
                             blListSelectStart = true;
                         }
                         fomForm.BeginInvoke(new dePage1_WaitCursor(fnPage1_WaitCursor), false);
@@ -478,7 +478,7 @@ namespace CustomPage
 
                 fm.dcpDevice.FList = FixList.Load(fm.g_LanguageType);
 
-                fomForm.BeginInvoke(new dePage1_StepChange(fnPage1_StepChange), s32Step, 1, 2);
+                fomForm.BeginInvoke(new dePage1_StepChange(fnPage1_StepChange), s32Step, ENDSTEP_OK, 2);
                 // Passes the 3 characters ending one before the first '.', e.g. "x 6.2.l3f" gives
                 // " 6."; a name whose first '.' is at index 0 makes the start index negative and
                 // throws.
@@ -490,19 +490,19 @@ namespace CustomPage
 
                 // Steps 2 to 4 run in this order because each list depends on the previous ones:
                 // node list, then PC list, then the compatible list.
-                fomForm.BeginInvoke(new dePage1_StepChange(fnPage1_StepChange), 2, 1, 3);
+                fomForm.BeginInvoke(new dePage1_StepChange(fnPage1_StepChange), 2, ENDSTEP_OK, 3);
                 s32Step = 3;
                 dcpDEV.fnCreatePcDeviceList();                              //      PC NIC List Create
                 if (blAuto == false)
                     Thread.Sleep(s32Delay);
 
-                fomForm.BeginInvoke(new dePage1_StepChange(fnPage1_StepChange), 3, 1, 4);
+                fomForm.BeginInvoke(new dePage1_StepChange(fnPage1_StepChange), 3, ENDSTEP_OK, 4);
                 s32Step = 4;
                 dcpDEV.fnCreateCompatibleList();
                 if (blAuto == false)
                     Thread.Sleep(s32Delay);
 
-                fomForm.BeginInvoke(new dePage1_StepChange(fnPage1_StepChange), 4, 1, 99);
+                fomForm.BeginInvoke(new dePage1_StepChange(fnPage1_StepChange), 4, ENDSTEP_OK, 99);
 
                 fomForm.BeginInvoke(new dePage1_WaitCursor(fnPage1_WaitCursor), false);
             }

@@ -68,7 +68,7 @@ namespace CustomPage
                 itm.ImageIndex = inImgIndex;
                 // Any nonzero Controller counts as owned by INtime and puts the row in the INtime
                 // group.
-                if (diNIC.Controller != 0)
+                if (diNIC.Controller != DeviceInformation.DCC_WINDOWS)
                 {
                     inT_Owner = string.IsNullOrEmpty(diNIC.NodeName) ? "INtime" : "INtime - " + diNIC.NodeName;
                     itm.SubItems.Add(inT_Owner);
@@ -194,7 +194,7 @@ namespace CustomPage
 
                     // MSI devices and those with no IRQ cannot share a line, so the conflict scan
                     // is skipped.
-                    if (dcpDEV.NicList[i].MsiCapable != 0 || dcpDEV.NicList[i].IRQ < 0)
+                    if (dcpDEV.NicList[i].MsiCapable != DeviceInformation.DCM_IRQ || dcpDEV.NicList[i].IRQ < 0)
                     {
                         s32ImgIndex = 0;
                     }
@@ -205,7 +205,7 @@ namespace CustomPage
                         {
                             // Skips the device itself; a NIC with Controller 1 skips every entry,
                             // so it never gets a shared-IRQ warning.
-                            if (dcpDEV.NicList[i].PciPosition == PC.PciPosition || dcpDEV.NicList[i].Controller == 1)
+                            if (dcpDEV.NicList[i].PciPosition == PC.PciPosition || dcpDEV.NicList[i].Controller == DeviceInformation.DCC_INTIME)
                                 continue;
                             if (dcpDEV.NicList[i].IRQ == PC.IRQ)
                             {

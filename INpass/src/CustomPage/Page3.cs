@@ -52,7 +52,7 @@ namespace CustomPage
                 cmbP3Intr.Items.Add(Properties.Resources.P3_PASS_IRQ);
                 // Only MsiCapable equal to 1 defaults to MSI; any other value selects IRQ, the
                 // second item.
-                if (diTarget.MsiCapable != 1)
+                if (diTarget.MsiCapable != DeviceInformation.DCM_MSI)
                     cmbP3Intr.SelectedIndex = 1;
                 else
                     cmbP3Intr.SelectedIndex = 0;

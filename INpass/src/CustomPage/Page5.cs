@@ -59,7 +59,7 @@ namespace CustomPage
             fnAdd_Page5List(Properties.Resources.P5_ITEM_2, String.Format("{0}/{1}/{2}", (di.PciPosition >> 16) & 0x0ff, (di.PciPosition >> 8) & 0x0ff, di.PciPosition & 0x0ff));
             fnAdd_Page5List(Properties.Resources.P5_ITEM_3, (di.Controller == DeviceInformation.DCC_INTIME) ? Properties.Resources.P5_MOVE_TO_0 : Properties.Resources.P5_MOVE_TO_1);
             fnAdd_Page5List(Properties.Resources.P5_ITEM_4, di.NodeName);
-            fnAdd_Page5List(Properties.Resources.P5_ITEM_5, (di.MsiCapable == 1) ? Properties.Resources.P5_MOVE_TYPE_0 : Properties.Resources.P5_MOVE_TYPE_1);
+            fnAdd_Page5List(Properties.Resources.P5_ITEM_5, (di.MsiCapable == DeviceInformation.DCM_MSI) ? Properties.Resources.P5_MOVE_TYPE_0 : Properties.Resources.P5_MOVE_TYPE_1);
 
             // Going back to Windows needs no network settings.
             if (di.Controller != DeviceInformation.DCC_INTIME)

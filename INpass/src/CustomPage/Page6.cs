@@ -50,7 +50,7 @@ namespace CustomPage
             }
             lblP6Msg.Text = Properties.Resources.P6_INFORMATION;
             lblP6Step1.Text = Properties.Resources.P6_STEP1;
-            lblP6Step2.Text = (inProtocol == 1) ? Properties.Resources.P6_STEP2_ECAT : Properties.Resources.P6_STEP2_TCP;
+            lblP6Step2.Text = (inProtocol == DeviceInformation.DCP_RSIECAT) ? Properties.Resources.P6_STEP2_ECAT : Properties.Resources.P6_STEP2_TCP;
             picP6Step1.Image = null;
             picP6Step2.Image = null;
             btnP6Next.Enabled = false;

@@ -367,11 +367,11 @@ namespace DevComp
 			List<DeviceInformation> sameDrivers	= new List<DeviceInformation>();
 			// A target whose Controller is 0 is not picked up by the NicList loop below, so it is
 			// added here by hand so that it can still be found after sorting.
-			if (diTarget.Controller == 0) {
+			if (diTarget.Controller == DeviceInformation.DCC_WINDOWS) {
 				sameDrivers.Add(diTarget);
 			}
 			foreach (DeviceInformation my in NicList) {
-				if (my.Controller == 0) {
+				if (my.Controller == DeviceInformation.DCC_WINDOWS) {
 					continue;
 				}
 				if (my.NodeName != diTarget.NodeName) {

@@ -701,10 +701,10 @@ namespace INpass
 			//見つからなかったらオカシイんだけど、listViewで被らないようにしてるからきっと大丈夫です
 
 			//GPIOの場合、P3・P4をスキップする
-			if (this.dcpDevice.NicList[this.inTargetIndex].Controller == 1)
+			if (this.dcpDevice.NicList[this.inTargetIndex].Controller == DevComp.DeviceInformation.DCC_INTIME)
 			{
 				DevComp.DeviceInformation gpioCFG = this.dcpDevice.NicList[this.inTargetIndex];
-				gpioCFG.ProtocolID = 99;
+				gpioCFG.ProtocolID = DevComp.DeviceInformation.DCP_OTHER;
 				gpioCFG.Instance = this.dcpDevice.fnGetInstanceNo(gpioCFG);
 				pgPage5.fnPage5_Load(gpioCFG);
 				//Constructorで生成されたObjをここで動的に貼り付ける   P2 --> P5へ。P3・P4をスキップしている為、usWndIndexは+3する
@@ -791,12 +791,12 @@ namespace INpass
 			if (true == this.rdoP4EthType_0.Checked)
 			{
 				//実動作
-				selDevInfo.ProtocolID = 1;
+				selDevInfo.ProtocolID = DevComp.DeviceInformation.DCP_RSIECAT;
 			}
 			else
 			{
 				//テスト動作
-				selDevInfo.ProtocolID = 0;
+				selDevInfo.ProtocolID = DevComp.DeviceInformation.DCP_TCPUDP;
 
 				//TCP
 				DevComp.RtTCP tcp = (DevComp.RtTCP)selDevInfo.rtpProtocolInfo;
@@ -1042,19 +1042,19 @@ namespace INpass
 
 			switch (this.dcpDevice.NicList[this.inTargetIndex].ProtocolID)
 			{
-				case 0:
+				case DevComp.DeviceInformation.DCP_TCPUDP:
 					//Test
-					this.pgPage6.fnPage6_Load(0);
+					this.pgPage6.fnPage6_Load(DevComp.DeviceInformation.DCP_TCPUDP);
 					break;
 
-				case 1:
+				case DevComp.DeviceInformation.DCP_RSIECAT:
 					//Actual
-					this.pgPage6.fnPage6_Load(1);
+					this.pgPage6.fnPage6_Load(DevComp.DeviceInformation.DCP_RSIECAT);
 					break;
 
 				default:
 					//ありえないけど念のため
-					this.pgPage6.fnPage6_Load(0);
+					this.pgPage6.fnPage6_Load(DevComp.DeviceInformation.DCP_TCPUDP);
 					break;
 			}
 
@@ -1071,7 +1071,7 @@ namespace INpass
 		{
 			//Constructorで生成されたObjをここで動的に貼り付ける
 			//GPIOの場合はP4を経由しない
-			if (1 == this.dcpDevice.NicList[this.inTargetIndex].Controller)
+			if (DevComp.DeviceInformation.DCC_INTIME == this.dcpDevice.NicList[this.inTargetIndex].Controller)
 			{
 				// GPIOの場合、P2に戻る
 				this.fnWizExchange(this.panPage5, this.panPage2);
@@ -1195,7 +1195,7 @@ namespace INpass
 
 					//表示前に変換して
 
-					if (0 == devInf.Controller)
+					if (DevComp.DeviceInformation.DCC_WINDOWS == devInf.Controller)
 					{
 						subject = none;
 					}
@@ -1222,12 +1222,12 @@ namespace INpass
 					hpe = "";
 					// SupportBit bit 0 adds "HPE2" and bit 1 adds " HPE3". When neither is set the
 					// column becomes "-".
-					if (1 == (devInf.SupportBit & 1))
+					if (DevComp.DeviceInformation.DS_HPE2 == (devInf.SupportBit & DevComp.DeviceInformation.DS_HPE2))
 					{
 						hpe += "HPE2";
 					}
 
-					if (2 == (devInf.SupportBit & 2))
+					if (DevComp.DeviceInformation.DS_HPE3 == (devInf.SupportBit & DevComp.DeviceInformation.DS_HPE3))
 					{
 						hpe += " HPE3";
 					}
@@ -1276,7 +1276,7 @@ namespace INpass
 					if (1 < devInf.MsiCapable) { devInf.MsiCapable = 1; }	// 項番21
 
 					//表示前に変換して
-					if (0 == devInf.Controller)
+					if (DevComp.DeviceInformation.DCC_WINDOWS == devInf.Controller)
 					{
 						subject = none;
 					}

@@ -191,7 +191,7 @@ namespace INpass
             lvItem.SubItems.Add(string.Format("{0,4:X4}", diNIC.DeviceID));
             // An MSI value of 0 shows "n/a" only for the "bge1g" driver, and a blank for every
             // other driver.
-            if (diNIC.MsiCapable == 0)
+            if (diNIC.MsiCapable == DeviceInformation.DCM_IRQ)
             {
                 if( diNIC.DriverName.CompareTo("bge1g") == 0)
                 {
@@ -210,7 +210,7 @@ namespace INpass
             lvItem.SubItems.Add("o");
 
             // Only bit 0 of SupportBit decides the last column's mark.
-            if ((diNIC.SupportBit & 0x01) != 0x01)
+            if ((diNIC.SupportBit & DeviceInformation.DS_HPE2) != DeviceInformation.DS_HPE2)
             {
                 lvItem.SubItems.Add("");
             }
