@@ -49,7 +49,7 @@ namespace CustomPage
             try
             {
                 ListViewItem itm;
-                string inT_Owner;
+                string strOwner;
                 Form1 fm = fomForm as Form1;
                 if (fm == null)
                 {
@@ -70,8 +70,8 @@ namespace CustomPage
                 // group.
                 if (diNIC.Controller != DeviceInformation.DCC_WINDOWS)
                 {
-                    inT_Owner = string.IsNullOrEmpty(diNIC.NodeName) ? "INtime" : "INtime - " + diNIC.NodeName;
-                    itm.SubItems.Add(inT_Owner);
+                    strOwner = string.IsNullOrEmpty(diNIC.NodeName) ? "INtime" : "INtime - " + diNIC.NodeName;
+                    itm.SubItems.Add(strOwner);
                     itm.Group = grpRt;
                 }
                 else
@@ -90,8 +90,7 @@ namespace CustomPage
 
                 if ((0x01 == (inNoteBit & 0x01)) && diNote != null)
                 {
-                    string strS1 = String.Format(Properties.Resources.P2_NOTE_0X01,diNote.IRQ, diNote.DeviceName);
-                    itm.SubItems.Add(strS1);
+                    itm.SubItems.Add(String.Format(Properties.Resources.P2_NOTE_0X01,diNote.IRQ, diNote.DeviceName));
                 }
                 else if ((0x80 == (inNoteBit & 0x80)) && diNIC.FixListIndex != -1)
                 {

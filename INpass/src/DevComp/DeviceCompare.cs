@@ -100,11 +100,11 @@ namespace DevComp
 			if (Nodes == null) {
 				return 0;
 			}
-			foreach (NodeInfo me in Nodes) {
+			foreach (NodeInfo node in Nodes) {
 				// Ownership needs both things: the alias must be listed under some node, and the
 				// Windows driver must be one of the four rtdrm names. The comparisons are
 				// case-sensitive.
-				foreach (string rtDrmAlias in me.PassedDevice) {
+				foreach (string rtDrmAlias in node.PassedDevice) {
 					if (Device.RtDrmAlias.CompareTo(rtDrmAlias) == 0) {
 						if (Device.DriverName.CompareTo(strRtDrm1) == 0 || Device.DriverName.CompareTo(strRtDrm2) == 0 ||
 							Device.DriverName.CompareTo(strRtDrm3) == 0 || Device.DriverName.CompareTo(strRtDrm4) == 0) {
@@ -370,29 +370,29 @@ namespace DevComp
 			if (diTarget.Controller == DeviceInformation.DCC_WINDOWS) {
 				sameDrivers.Add(diTarget);
 			}
-			foreach (DeviceInformation my in NicList) {
-				if (my.Controller == DeviceInformation.DCC_WINDOWS) {
+			foreach (DeviceInformation diNIC in NicList) {
+				if (diNIC.Controller == DeviceInformation.DCC_WINDOWS) {
 					continue;
 				}
-				if (my.NodeName != diTarget.NodeName) {
+				if (diNIC.NodeName != diTarget.NodeName) {
 					continue;
 				}
-				if (my.RtDriverName.CompareTo(diTarget.RtDriverName) == 0) {
-					sameDrivers.Add(my);
+				if (diNIC.RtDriverName.CompareTo(diTarget.RtDriverName) == 0) {
+					sameDrivers.Add(diNIC);
 				}
 			}
 			// Instances are numbered by PCI position order. For example, three devices with the
 			// same driver at positions 0x010000, 0x020000 and 0x030000 get instances 0, 1 and 2.
 			sameDrivers.Sort(new PciPosComparer());
-			ushort z	= 0;
-			foreach (DeviceInformation my in sameDrivers) {
+			ushort instanceNo	= 0;
+			foreach (DeviceInformation diNIC in sameDrivers) {
 				// Reference equality is used on purpose: two adapters of the same model can hold
 				// equal field values, and only the object itself tells which one is the target.
-				if ((object)my == (object)diTarget) {
-					diTarget.Instance = z;
-					return z;
+				if ((object)diNIC == (object)diTarget) {
+					diTarget.Instance = instanceNo;
+					return instanceNo;
 				}
-				z++;
+				instanceNo++;
 			}
 			// If the target is not among the collected devices, it falls back to instance 0.
 			diTarget.Instance = 0;
@@ -1046,8 +1046,8 @@ namespace DevComp
 			int entryCount;
 			int patternNumber;
 			int colonIndex;
-			string deviceVersion	= "";
-			string deviceClass		= "";
+			string vendorID			= "";
+			string deviceID			= "";
 			string deviceFullName;
 			string driverName;
 			string strEntryCount;
@@ -1169,10 +1169,10 @@ namespace DevComp
 							patternNumber				= colonIndex;
 							switch (colonIndex) {
 								case 0 :
-									deviceVersion		= item.Trim();
+									vendorID		= item.Trim();
 									break;
 								case 1 :
-									deviceClass			= item.Trim();
+									deviceID		= item.Trim();
 									break;
 								case 2 :
 									break;
@@ -1210,7 +1210,7 @@ namespace DevComp
 							else {
 								deviceFullName	= driverName + " Ethernet ";
 							}
-							deviceFullName		= deviceFullName + "VEN_" + deviceVersion.ToUpper() + "&DEV_" + deviceClass.ToUpper();
+							deviceFullName		= deviceFullName + "VEN_" + vendorID.ToUpper() + "&DEV_" + deviceID.ToUpper();
 						}
 						// This lowercases strComment in place, so every later entry in the same
 						// list also sees the lowercase form.
@@ -1251,7 +1251,7 @@ namespace DevComp
 						// ends the whole parse through the outer catch, which keeps only the
 						// entries read so far and still returns 0.
 						DeviceInformation newInst = new DeviceInformation(
-							Convert.ToUInt16(deviceVersion,16), Convert.ToUInt16(deviceClass,16), (ushort)colonIndex,
+							Convert.ToUInt16(vendorID,16), Convert.ToUInt16(deviceID,16), (ushort)colonIndex,
 							deviceFullName, strComment, support, index1);
 						newInst.SupportVersion	= strVersion;
 						L3fList.Add(newInst);

@@ -89,18 +89,18 @@ namespace INpass
             }
 
             // Get NT Patch number
-            string iNTversion = "";
-            string iNTPatch = "";
+            string strNTversion = "";
+            string strNTPatch = "";
             RsiConfig.INtimeCfg ncfg = new RsiConfig.INtimeCfg();
-            ncfg.GetINtimeVersion(ref iNTversion, ref iNTPatch);
+            ncfg.GetINtimeVersion(ref strNTversion, ref strNTPatch);
 
             // Preselects the list whose file name equals the installed version string; if both
             // values are not returned, no list is chosen and the view starts empty.
-            if ( iNTversion != "" && iNTPatch != "")
+            if ( strNTversion != "" && strNTPatch != "")
             {
                 string strCompList;
                 strCompList = string.Format(
-                    "INtime version {0} Patch level {1}", iNTversion, iNTPatch);
+                    "INtime version {0} Patch level {1}", strNTversion, strNTPatch);
                 int i;
                 for (i = 0; i < this.cmbNicList.Items.Count; i++)
                 {

@@ -93,23 +93,23 @@ namespace UserUtility
 
             // Index must be counted for every entry, skipped ones included, so the result stays a
             // valid index into this list.
-            foreach (FixListItem FitItr in this)
+            foreach (FixListItem fItem in this)
             {
-                if (false == FitItr.Enabled)
+                if (false == fItem.Enabled)
                 {
                     Index++;
                     continue;
                 }
-                if (string.IsNullOrEmpty(FitItr.DriverName))
+                if (string.IsNullOrEmpty(fItem.DriverName))
                 {
                     Index++;
                     continue;
                 }
                 // Substring test, not equality: an entry "e1000" also hits a target named
                 // "e1000e", so earlier entries win when names overlap.
-                if (0 <= TargetName.IndexOf(FitItr.DriverName, StringComparison.CurrentCultureIgnoreCase))
+                if (0 <= TargetName.IndexOf(fItem.DriverName, StringComparison.CurrentCultureIgnoreCase))
                 {
-                    switch (FitItr.Level)
+                    switch (fItem.Level)
                     {
                         // Warning counts as supported; only Unsupport clears Support.
                         case FixListItem.AlertLevel.Support:
@@ -144,21 +144,21 @@ namespace UserUtility
 
             int Index = 0;
 
-            foreach (FixListItem FitItr in this)
+            foreach (FixListItem fItem in this)
             {
-                if (false == FitItr.Enabled)
+                if (false == fItem.Enabled)
                 {
                     Index++;
                     continue;
                 }
-                if (string.IsNullOrEmpty(FitItr.DeviceName))
+                if (string.IsNullOrEmpty(fItem.DeviceName))
                 {
                     Index++;
                     continue;
                 }
-                if (0 <= TargetName.IndexOf(FitItr.DeviceName, StringComparison.CurrentCultureIgnoreCase))
+                if (0 <= TargetName.IndexOf(fItem.DeviceName, StringComparison.CurrentCultureIgnoreCase))
                 {
-                    switch(FitItr.Level)
+                    switch(fItem.Level)
                     {
                         case FixListItem.AlertLevel.Support:
                             Support = true;

@@ -266,20 +266,19 @@ namespace NetLdCfg
         [return: MarshalAsAttribute(UnmanagedType.U1)]
         public bool fnRead_Net7Cfg(string strNode)
         {
-            string strNET5CFG =
+            string strNET7CFG =
                 strINtimeCfg + strNode + @"\" + strEtc + strNet7CfgFile;
             string strCurrent;
             int i;
             int iIndex;
             string strTmp;
             string[] arrStr1;
-            string[] arrStr2;
             EthInfo eiTemp;
             string[] arr;
 
             try
             {
-                aryNetload = File.ReadAllLines(strNET5CFG, Encoding.Default);
+                aryNetload = File.ReadAllLines(strNET7CFG, Encoding.Default);
             }
             catch (Exception e)
             {
@@ -289,10 +288,9 @@ namespace NetLdCfg
 
             // 配置在NTX上的乙太網卡資訊
             liaEth = new List<EthInfo>();
-            arrStr2 = aryNetload;
-            for (iIndex = 0; iIndex < arrStr2.Length; iIndex++)
+            for (iIndex = 0; iIndex < aryNetload.Length; iIndex++)
             {
-                strCurrent = arrStr2[iIndex];
+                strCurrent = aryNetload[iIndex];
                 if (0 != string.Compare(
                         strCurrent, 0, "#", 0, 1, true))
                 {
