@@ -7,8 +7,6 @@ namespace NetLdCfg
     using System.Diagnostics;
     using System.IO;
     using System.Linq;
-    using System.Runtime.CompilerServices;
-    using System.Runtime.InteropServices;
     using System.Text;
 
     #endregion Directives
@@ -203,7 +201,6 @@ namespace NetLdCfg
             }
         }
 
-        [return: MarshalAsAttribute(UnmanagedType.U1)]
         public bool fnRead_sysctl0(string strNode, EthInfo eiCurrent)
         {
             // Example: prefix "C:\Cfg\", node "NodeA", strEtc "etc\" gives
@@ -263,7 +260,6 @@ namespace NetLdCfg
             return true;
         }
 
-        [return: MarshalAsAttribute(UnmanagedType.U1)]
         public bool fnRead_Net7Cfg(string strNode)
         {
             string strNET7CFG =
