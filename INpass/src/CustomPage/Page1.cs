@@ -1,18 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using System.Data;
 using System.Drawing;
 using INpass;
 using ClrUtil;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
-using System.Net.Sockets;
-using System.Drawing.Text;
-using System.Security.Cryptography;
 using DevComp;
-using System.Drawing.Imaging;
 using UserUtility;
 using Properties = INpass.Properties;
 

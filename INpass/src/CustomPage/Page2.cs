@@ -5,12 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using INpass;
 using ClrUtil;
-using System.Net.Sockets;
-using System.Drawing.Text;
-using System.Security.Cryptography;
 using DevComp;
-using System.Text.RegularExpressions;
-using System.Drawing.Imaging;
 using UserUtility;
 using Properties = INpass.Properties;
 
